@@ -1,0 +1,6 @@
+namespace SyncfusionASPNETApplication21.Models
+{
+    public class EditableTask : Task
+    {
+    }
+}
