@@ -27,7 +27,7 @@ namespace SyncfusionASPNETApplication21
         [WebMethod]
         public static object GetData(DataManager value)
         {
-            NORTHWNDEntities1 context = new NORTHWNDEntities1();
+            using NORTHWNDEntities1 context = new NORTHWNDEntities1();
             IEnumerable data = context.Tasks.ToList();
             int count = data.AsQueryable().Count();
 
@@ -40,7 +40,7 @@ namespace SyncfusionASPNETApplication21
         [WebMethod]
         public static object Crud(string key, List<SyncfusionASPNETApplication21.Models.Task> changed, List<SyncfusionASPNETApplication21.Models.Task> added, List<SyncfusionASPNETApplication21.Models.Task> deleted)
         {
-            NORTHWNDEntities1 context = new NORTHWNDEntities1();
+            using NORTHWNDEntities1 context = new NORTHWNDEntities1();
             if (added != null && added.Count > 0)
             {
                 foreach (var temp in added)

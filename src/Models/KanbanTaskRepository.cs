@@ -13,7 +13,7 @@ namespace SyncfusionASPNETApplication21.Models
         {
             // Nothing is read until ToList below, so this context must still be open when that
             // call runs.
-            NORTHWNDEntities1 entities = new NORTHWNDEntities1();
+            using NORTHWNDEntities1 entities = new NORTHWNDEntities1();
 
             //Retrieve the first 100 records from the database
             var records = entities.Tasks.Take(100);
