@@ -31,8 +31,7 @@ namespace SyncfusionASPNETApplication21
             IEnumerable data = context.Tasks.ToList();
             int count = data.AsQueryable().Count();
 
-            var DataSource = new DataOperations();
-            data = DataSource.Execute(data, value);
+            data = new DataOperations().Execute(data, value);
             return new { result = data, count = count };
         }
 
@@ -72,8 +71,7 @@ namespace SyncfusionASPNETApplication21
                 }
             }
             context.SaveChanges();
-            var data = context.Tasks.ToList();
-            return data;
+            return context.Tasks.ToList();
         }
 
 
