@@ -19,7 +19,7 @@ namespace SyncfusionASPNETApplication21.Models
             var records = entities.Tasks.Take(100);
 
             //create a IEnumerable editable task for all the fields in Task table 
-            var conformRecord = from kanbantask in records
+            var editableTasks = from kanbantask in records
                         select new EditableTask
                         {
                             // Only these five columns are copied onto each card.
@@ -31,7 +31,7 @@ namespace SyncfusionASPNETApplication21.Models
                         };
 
             //adding all records into a list
-            return conformRecord.ToList();
+            return editableTasks.ToList();
         }
     }
 }
